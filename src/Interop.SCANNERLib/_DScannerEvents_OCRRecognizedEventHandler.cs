@@ -1,0 +1,9 @@
+namespace SCANNERLib
+{
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using System.Runtime.Versioning;
+
+    [ComVisible(false)]
+    public delegate void _DScannerEvents_OCRRecognizedEventHandler(bool bSuccess);
+}
