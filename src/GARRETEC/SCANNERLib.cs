@@ -159,6 +159,11 @@ namespace SCANNERLib
         void AboutBox();
     }
 
+    [ComImport, Guid("280E4435-54EE-402D-B86C-ED3AC662AD0D"), CoClass(typeof(ScannerClass))]
+    public interface Scanner : _DScanner, _DScannerEvents_Event
+    {
+    }
+
     [ComImport, Guid("D1913FC4-615F-448D-A78D-1921405C63AC"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType((short) 0x1000)]
     public interface _DScannerEvents
     {
@@ -185,6 +190,23 @@ namespace SCANNERLib
         [DispId(6), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void DirectScanedAllPage();
     }
+
+    [ComEventInterface(typeof(_DScannerEvents), typeof(_DScannerEvents_EventProvider)), ComVisible(false)]
+    public interface _DScannerEvents_Event
+    {
+        event _DScannerEvents_ClickEventHandler Click;
+        event _DScannerEvents_DblClickEventHandler DblClick;
+        event _DScannerEvents_MouseDownEventHandler MouseDown;
+        event _DScannerEvents_MouseMoveEventHandler MouseMove;
+        event _DScannerEvents_MouseUpEventHandler MouseUp;
+        event _DScannerEvents_EndScanEventHandler EndScan;
+        event _DScannerEvents_OCRRecognizedEventHandler OCRRecognized;
+        event _DScannerEvents_DirectScanedPageEventHandler DirectScanedPage;
+        event _DScannerEvents_ScanningErrorEventHandler ScanningError;
+        event _DScannerEvents_EndAllScanEventHandler EndAllScan;
+        event _DScannerEvents_DirectScanedAllPageEventHandler DirectScanedAllPage;
+    }
+
     [ComVisible(false)]
     public delegate void _DScannerEvents_ClickEventHandler();
 

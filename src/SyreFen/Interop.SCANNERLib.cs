@@ -185,5 +185,16 @@ namespace SCANNERLib
         public virtual extern short BarCodeReadPDFImageCount([In, MarshalAs(UnmanagedType.I2)] short iPage);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(-552)]
         public virtual extern void AboutBox();
+        public virtual extern event _DScannerEvents_ClickEventHandler Click;
+        public virtual extern event _DScannerEvents_DblClickEventHandler DblClick;
+        public virtual extern event _DScannerEvents_MouseDownEventHandler MouseDown;
+        public virtual extern event _DScannerEvents_MouseMoveEventHandler MouseMove;
+        public virtual extern event _DScannerEvents_MouseUpEventHandler MouseUp;
+        public virtual extern event _DScannerEvents_EndScanEventHandler EndScan;
+        public virtual extern event _DScannerEvents_OCRRecognizedEventHandler OCRRecognized;
+        public virtual extern event _DScannerEvents_DirectScanedPageEventHandler DirectScanedPage;
+        public virtual extern event _DScannerEvents_ScanningErrorEventHandler ScanningError;
+        public virtual extern event _DScannerEvents_EndAllScanEventHandler EndAllScan;
+        public virtual extern event _DScannerEvents_DirectScanedAllPageEventHandler DirectScanedAllPage;
     }
 }
