@@ -5,7 +5,7 @@ namespace SCANNERLib
     using System.Runtime.InteropServices;
     using stdole;
 
-    [ComImport, TypeLibType((short) 0x1010), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("280E4435-54EE-402D-B86C-ED3AC662AD0D")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("280E4435-54EE-402D-B86C-ED3AC662AD0D")]
     public interface _DScanner
     {
         [DispId(0x56), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -164,7 +164,7 @@ namespace SCANNERLib
     {
     }
 
-    [ComImport, Guid("D1913FC4-615F-448D-A78D-1921405C63AC"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType((short) 0x1000)]
+    [ComImport, Guid("D1913FC4-615F-448D-A78D-1921405C63AC"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface _DScannerEvents
     {
         [DispId(-600), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
