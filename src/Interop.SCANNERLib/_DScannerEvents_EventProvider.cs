@@ -977,12 +977,12 @@ namespace SCANNERLib
             IConnectionPoint connectionPoint = null;
 
             // Get the connection point for this event interface.
-            Guid guid = new Guid(new byte[] { 196, 63, 145, 209, 95, 97, 141, 68, 167, 141, 25, 33, 64, 92, 99, 172 });
+            Guid guid = typeof(_DScannerEvents).GUID;
             m_ConnectionPointContainer.FindConnectionPoint(ref guid,
                                                            out connectionPoint);
 
             // Save away the connection point.
-            m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
 
             // Initialise the list of sinks.
             m_aEventSinkHelpers = new ArrayList();
