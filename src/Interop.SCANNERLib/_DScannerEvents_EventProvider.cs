@@ -37,31 +37,31 @@ namespace SCANNERLib
         }
         public _DScannerEvents_MouseDownEventHandler m_MouseDownDelegate;
 
-        public void MouseDown(short a, short b, int c, int d)
+        public void MouseDown(short Button, short Shift, int x, int y)
         {
             if (m_MouseDownDelegate != null)
             {
-                m_MouseDownDelegate(a, b, c, d);
+                m_MouseDownDelegate(Button, Shift, x, y);
             }
             return;
         }
         public _DScannerEvents_MouseMoveEventHandler m_MouseMoveDelegate;
 
-        public void MouseMove(short a, short b, int c, int d)
+        public void MouseMove(short Button, short Shift, int x, int y)
         {
             if (m_MouseMoveDelegate != null)
             {
-                m_MouseMoveDelegate(a, b, c, d);
+                m_MouseMoveDelegate(Button, Shift, x, y);
             }
             return;
         }
         public _DScannerEvents_MouseUpEventHandler m_MouseUpDelegate;
 
-        public void MouseUp(short a, short b, int c, int d)
+        public void MouseUp(short Button, short Shift, int x, int y)
         {
             if (m_MouseUpDelegate != null)
             {
-                m_MouseUpDelegate(a, b, c, d);
+                m_MouseUpDelegate(Button, Shift, x, y);
             }
             return;
         }
@@ -77,21 +77,21 @@ namespace SCANNERLib
         }
         public _DScannerEvents_OCRRecognizedEventHandler m_OCRRecognizedDelegate;
 
-        public void OCRRecognized(bool a)
+        public void OCRRecognized(bool bSuccess)
         {
             if (m_OCRRecognizedDelegate != null)
             {
-                m_OCRRecognizedDelegate(a);
+                m_OCRRecognizedDelegate(bSuccess);
             }
             return;
         }
         public _DScannerEvents_DirectScanedPageEventHandler m_DirectScanedPageDelegate;
 
-        public void DirectScanedPage(string a)
+        public void DirectScanedPage(string strFileName)
         {
             if (m_DirectScanedPageDelegate != null)
             {
-                m_DirectScanedPageDelegate(a);
+                m_DirectScanedPageDelegate(strFileName);
             }
             return;
         }
