@@ -3,7 +3,6 @@ namespace SCANNERLib
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Security;
     using stdole;
 
     [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FLicensed | TypeLibTypeFlags.FControl), Guid("831A607C-77CA-4F8E-B37F-980574AC63FA"), ComImport, ComSourceInterfaces("SCANNERLib._DScannerEvents\0\0"), ClassInterface(ClassInterfaceType.None)]

@@ -1,6 +1,5 @@
 namespace SCANNERLib
 {
-    using System;
     using System.Runtime.InteropServices;
 
     internal sealed partial class _DScannerEvents_EventProvider

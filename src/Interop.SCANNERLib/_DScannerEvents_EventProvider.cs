@@ -2,7 +2,6 @@ namespace SCANNERLib
 {
     using System;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.Expando;
     using System.Runtime.InteropServices.ComTypes;
     using System.Collections;
 
